@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class CatMovement : EnemyMovement {
+
+    protected override void Awake() {
+        // Base setup sets faceRight to false before speed is assigned.
+        base.Awake ();
+        speed = 2f;
+    }
+}

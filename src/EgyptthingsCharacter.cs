@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class EgyptthingsCharacter : EnemyCharacter {
+
+    protected override void Awake() {
+        base.Awake ();
+        points = 200;
+    }
+}

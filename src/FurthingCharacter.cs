@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class FurthingCharacter : EnemyCharacter {
+
+    protected override void Awake() {
+        base.Awake ();
+        points = 125;
+    }
+}

@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public class GodSpawner : Spawner {
+
+    protected override void Awake() {
+        base.Awake ();
+        // Spawns every 5 seconds, the same value the base setup uses.
+        intervals = 5f;
+        curIntervals = intervals;
+    }
+
+    protected override void Summon() {
+        // The int overload excludes the upper bound, so level 3 picks index 0 or 1 only.
+        int rndIndex = Random.Range (0, level-1);
+        Instantiate (spawns [rndIndex], transform.position, Quaternion.identity);
+    }
+}
