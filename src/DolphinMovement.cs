@@ -13,7 +13,7 @@ public class DolphinMovement : EnemyMovement {
     /// <summary>
     /// Applies a force scaled by deltaTime, so with speed 3 each frame pushes very gently.
     /// </summary>
-    protected void Move(float h, float v) {
+    public override void Move(float h, float v) {
         if ((h > 0 && !faceRight) || (h < 0 && faceRight)) {
             faceRight = !faceRight;
             Vector3 scale = transform.localScale;

@@ -15,10 +15,9 @@ public class DootOffense : Offense {
 
     public override void Fire(bool faceRight, string owner) {
         cooldown = 0.5f;
-        // The ray direction is taken from the player position vector itself, normalised, not from
-        // the difference between the two positions.
+        // The ray direction runs from this position to the player's, normalised.
         Ray2D ray = new Ray2D (new Vector2 (transform.position.x, transform.position.y), 
-            new Vector2 (playerPos.position.x, playerPos.position.y));
+            new Vector2 (playerPos.position.x - transform.position.x, playerPos.position.y - transform.position.y));
         aim = ray.direction;
 
         GameObject toShoot = Instantiate (bullet, transform.position, Quaternion.identity);

@@ -17,6 +17,7 @@ public class PlayerCharacter : MonoBehaviour {
 	
 	void Update () {
         Command ();
+        CheckBounds ();
     }
 
     /// <summary>
