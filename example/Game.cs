@@ -19,9 +19,10 @@ public static class Game {
         string line;
         while ((line = Console.ReadLine()) != null) {
             string[] words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
-            bool counted = words.Length > 0 && int.TryParse(words[0], out _);
+            int frames = 1;
+            bool counted = words.Length > 0 && int.TryParse(words[0], out frames);
             KeyCode[] keys = words.Skip(counted ? 1 : 0).Select(w => Enum.Parse<KeyCode>(w, true)).ToArray();
-            Engine.Run(counted ? int.Parse(words[0]) : 1, keys);
+            Engine.Run(counted ? frames : 1, keys);
             Console.WriteLine(Show());
         }
     }
