@@ -74,11 +74,13 @@ public static class Game {
         Place("Gun", -1, 0, player).AddComponent<PlayerOffense>().bullet = prefabs["Bullet"];
         Place("Camera", 0, 0).AddComponent<CameraController>();
 
+        string[] land = { "Dabcat", "Furthing", "Horse", "Datboi", "Bubbleman", "Egyptthings", "Doggo", "Delphinus" };
+        string[] sky = { "Doot", "Delphinus", "Egyptthings" };
         GameObject[] spawnPoints = {
-            Spawn<LandSpawner>("LandSpawner", -8, -2, "Dabcat", "Furthing", "Horse", "Datboi", "Bubbleman", "Egyptthings", "Doggo", "Delphinus"),
-            Spawn<LandSpawner>("LandSpawner", 8, -2, "Dabcat", "Furthing", "Horse", "Datboi", "Bubbleman", "Egyptthings", "Doggo", "Delphinus"),
-            Spawn<SkySpawner>("SkySpawner", -5, 4, "Doot", "Delphinus", "Egyptthings"),
-            Spawn<SkySpawner>("SkySpawner", 5, 4, "Doot", "Delphinus", "Egyptthings"),
+            Spawn<LandSpawner>("LandSpawner", -8, -2, land),
+            Spawn<LandSpawner>("LandSpawner", 8, -2, land),
+            Spawn<SkySpawner>("SkySpawner", -5, 4, sky),
+            Spawn<SkySpawner>("SkySpawner", 5, 4, sky),
             Spawn<GodSpawner>("GodSpawner", 0, 4, "Tara")
         };
         GameObject controller = Place("GameController", 0, 0);
