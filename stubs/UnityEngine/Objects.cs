@@ -1,5 +1,5 @@
-// A plain stand-in of the Unity engine, not the engine: the objects, components and math types that
-// the scripts in src/ use, written from their calls. Engine.cs runs the scenes and the frame loop.
+// A plain stand-in of the Unity engine, not the engine: the objects and components that the scripts
+// in src/ use, written from their calls. Engine.cs runs the scenes and the frame loop.
 using System.Collections.Generic;
 using System.Linq;
 
