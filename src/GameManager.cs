@@ -13,10 +13,12 @@ public class GameManager : MonoBehaviour {
     void Awake() {
         if (instance == null)
             instance = this;
-        else if (instance != this)
+        else if (instance != this) {
             Destroy (gameObject);
+            return;
+        }
         DontDestroyOnLoad (gameObject);
-        // The high score starts at 0 each time the manager wakes, so it is not stored between
+        // The high score starts at 0 when the first manager wakes, so it is not stored between
         // runs.
         highscore = 0;
         playing = false;
@@ -30,9 +32,11 @@ public class GameManager : MonoBehaviour {
                 playing = true;
                 // The game scene is loaded by name and must exist in the build settings.
                 SceneManager.LoadScene ("Vaporwaves");               
-                waver = GameObject.FindGameObjectWithTag ("GameController").GetComponent<WaveManager>();
-                waver.Initiate ();
             }
+        } else if (waver == null) {
+            // The scene loads at the end of the frame, so its controller is found in the next one.
+            waver = GameObject.FindGameObjectWithTag ("GameController").GetComponent<WaveManager>();
+            waver.Initiate ();
         }
     }
 

@@ -46,11 +46,14 @@ public class JobTests : InGame {
 
     [Fact]
     public void KOnTheTitleStartsTheFirstWaveOnce() {
+        var log = new StringWriter();
+        Console.SetError(log);
         Run(1, K);
         Run(1, K);
         Assert.Equal("Vaporwaves", Engine.Scene);
         Run(2);
         Assert.Contains("| Wave 1 |", Game.Show());
+        Assert.DoesNotContain("Exception", log.ToString());
 
         Run(10, D);
         Run(1, K);
