@@ -53,10 +53,10 @@ public class DootCharacter : EnemyCharacter {
                 else
                     y = -1;
 
-                // The head point is removed once both axes differ from the current position by at
-                // least Epsilon.
-                if (Mathf.Abs (locations.Peek ().x - transform.position.x) >= Mathf.Epsilon)
-                    if (Mathf.Abs (locations.Peek ().y - transform.position.y) >= Mathf.Epsilon)
+                // The head point is removed on arrival, once both axes are within 0.1 of it, a little
+                // more than the 0.04 the enemy moves per axis each frame.
+                if (Mathf.Abs (locations.Peek ().x - transform.position.x) < 0.1f)
+                    if (Mathf.Abs (locations.Peek ().y - transform.position.y) < 0.1f)
                         locations.Dequeue ();
             }
             break;

@@ -1,3 +1,4 @@
+using System;
 using UnityEngine;
 using Xunit;
 using static UnityEngine.KeyCode;
@@ -9,6 +10,20 @@ public class MendTests : InGame {
         Spawn("Doot", -5, 2);
         Run(100);
         Assert.True(Player == null);
+    }
+
+    [Fact]
+    public void DootTravelsToThePointsItPicks() {
+        Play();
+        Player.GetComponent<PlayerSkill>().enabled = false;
+        Player.GetComponent<CapsuleCollider2D>().enabled = false;
+        GameObject doot = Spawn("Doot", -5, 2);
+        float farthest = -5;
+        for (int i = 0; i < 5000; i++) {
+            Run(1);
+            farthest = Math.Max(farthest, doot.transform.position.x);
+        }
+        Assert.True(farthest > 2, "farthest x " + farthest);
     }
 
     [Fact]
