@@ -24,7 +24,7 @@ public class RuleTests {
     public void SpawnerSummonsTenTimesTheNewLevelAndHaltClearsBoth() {
         var enemy = new GameObject { tag = "Enemy" };
         Spawner spawner = Woken<LandSpawner>();
-        spawner.spawns = new[] { enemy, enemy };
+        spawner.spawns = new[] { enemy, enemy, enemy, enemy };
         spawner.SetLevel(2);
         spawner.SetLevel(0);
         spawner.SetLevel(11);
