@@ -1,19 +1,19 @@
 using UnityEngine;
 
 public class HighNooner : MonoBehaviour {
-    Color tmp;
+    Color color;
     
     void Awake () {
-        tmp = GetComponent<SpriteRenderer>().color;
+        color = GetComponent<SpriteRenderer>().color;
         // Starts fully transparent; Update then sets alpha to the shared bonus, at most about 0.5.
-        tmp.a = 0f;
+        color.a = 0f;
     }
 	
 	// Update is called once per frame
 	void Update () {
-        tmp.a = HighNoon.highness;
-        GetComponent<SpriteRenderer>().color = tmp;
+        color.a = HighNoon.highness;
+        GetComponent<SpriteRenderer>().color = color;
 
-        Debug.Log(tmp.a);
+        Debug.Log(color.a);
     }
 }
