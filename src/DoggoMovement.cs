@@ -23,19 +23,19 @@ public class DoggoMovement : EnemyMovement {
     public void Move(float h, float v) {
         if ((h > 0 && !faceRight) || (h < 0 && faceRight)) {
             faceRight = !faceRight;
-            Vector3 _scale = transform.localScale;
+            Vector3 scale = transform.localScale;
 
             if (faceRight)
             {
                 direction.x = 1;              
-                _scale.x = 1;
+                scale.x = 1;
             } 
             else
             {
                 direction.x = -1;               
-                _scale.x = -1;
+                scale.x = -1;
             }
-            transform.localScale = _scale;
+            transform.localScale = scale;
         }
         SineMovement (frequency, magnitude);
     }
